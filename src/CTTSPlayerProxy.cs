@@ -1,0 +1,40 @@
+using System;
+
+namespace WpfControls
+{
+    /// <summary>
+    /// Wraps a new TTSPlayer.
+    /// </summary>
+    public class CTTSPlayerProxy : CManagedObjectProxy
+    {
+        public CTTSPlayerProxy()
+            : base(new TTSPlayer())
+        {
+        }
+
+        private TTSPlayer Player
+        {
+            get { return (TTSPlayer)Target; }
+        }
+
+        public void AddEventHandler(CWPFControlEventHandlerProxy WPFControlEventHandler)
+        {
+            EventHandler<WPFControlEventArgs> handler = (EventHandler<WPFControlEventArgs>)WPFControlEventHandler.Target;
+            Player.WPFControlEvent += handler;
+        }
+
+        public void RemoveEventHandler(CWPFControlEventHandlerProxy WPFControlEventHandler)
+        {
+            EventHandler<WPFControlEventArgs> handler = (EventHandler<WPFControlEventArgs>)WPFControlEventHandler.Target;
+            Player.WPFControlEvent -= handler;
+        }
+
+        /// <summary>
+        /// The parameter name says button, but the string is passed on as text.
+        /// </summary>
+        public void SetText(string btnName)
+        {
+            Player.SetText(btnName);
+        }
+    }
+}
