@@ -54,6 +54,7 @@ namespace WpfControls
         internal object Target
         {
             get { return _handle.Target; }
+            set { _handle.Target = value; }
         }
 
         /// <summary>

@@ -2,6 +2,11 @@ namespace WpfControls
 {
     public class CWPFControlEventArgsProxy : CManagedObjectProxy
     {
+        internal CWPFControlEventArgsProxy(WPFControlEventArgs args)
+            : base(args)
+        {
+        }
+
         /// <summary>
         /// Allocates its own handle to o's target.
         /// </summary>

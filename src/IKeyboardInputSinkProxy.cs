@@ -17,6 +17,14 @@ namespace WpfControls
         private static extern short GetKeyState(int nVirtKey);
 
         /// <summary>
+        /// The sink is the HwndSource of the element host.
+        /// </summary>
+        public IKeyboardInputSinkProxy(CWpfElementHostProxy host)
+            : base(((WpfElementHost)host.Target).Source)
+        {
+        }
+
+        /// <summary>
         /// Allocates a new handle to the same target as o, so both proxies keep the target alive on
         /// their own.
         /// </summary>
@@ -67,6 +75,21 @@ namespace WpfControls
         public bool TranslateChar(ref MSG msg)
         {
             return TranslateChar(ref msg, GetCurrentModifiers());
+        }
+
+        public bool TranslateAccelerator(ref MSG msg, ModifierKeys modifiers)
+        {
+            return GetKeyboardInputSink().TranslateAccelerator(ref msg, modifiers);
+        }
+
+        public bool OnMnemonic(ref MSG msg, ModifierKeys modifiers)
+        {
+            return GetKeyboardInputSink().OnMnemonic(ref msg, modifiers);
+        }
+
+        public bool TranslateChar(ref MSG msg, ModifierKeys modifiers)
+        {
+            return GetKeyboardInputSink().TranslateChar(ref msg, modifiers);
         }
 
         /// <summary>

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Xunit;
+
+namespace WpfControls.Tests
+{
+    public class FoundationTests
+    {
+        [Fact]
+        public void WPFControlEventReachesTheHostsAction()
+        {
+            string seen = null;
+            CWPFControlEventHandler handler = new CWPFControlEventHandler();
+            handler.SetEventHandler(args => seen = args.GetControlName() + "=" + args.Value());
+            CWPFControlEventHandlerProxy proxy = new CWPFControlEventHandlerProxy();
+            proxy.Assign(handler);
+
+            ((EventHandler<WPFControlEventArgs>)proxy.Target)(this, new WPFControlEventArgs("Open", "True"));
+
+            Assert.Equal("Open=True", seen);
+        }
+
+        [Fact]
+        public void CommandExecuteReachesTheHostsAction()
+        {
+            string seen = null;
+            CCommandExecuteEventHandler handler = new CCommandExecuteEventHandler();
+            handler.SetEventHandler(args => seen = args.GetName() + args.IsChecked() + args.IsFavChange());
+            CCommandExecuteEventHandlerProxy proxy = new CCommandExecuteEventHandlerProxy();
+            proxy.Assign(handler);
+
+            ((EventHandler<CommandExecuteEventArgs>)proxy.Target)(this, new CommandExecuteEventArgs("a.pdf", true, true));
+
+            Assert.Equal("a.pdfTrueTrue", seen);
+        }
+
+        [Fact]
+        public void ReadRecentListMarksFavouritesAndToleratesAMissingFile()
+        {
+            string saved = Helpers.RecentListPath;
+            Helpers.RecentListPath = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllLines(Helpers.RecentListPath, new string[] { "*C:\\fav.pdf", "", "C:\\plain.pdf" });
+                List<RecentFile> list = Helpers.ReadRecentList();
+                Assert.Equal(2, list.Count);
+                Assert.Equal("C:\\fav.pdf", list[0].Path);
+                Assert.True(list[0].IsFavorite);
+                Assert.Equal("C:\\plain.pdf", list[1].Path);
+                Assert.False(list[1].IsFavorite);
+
+                File.Delete(Helpers.RecentListPath);
+                Assert.Empty(Helpers.ReadRecentList());
+            }
+            finally
+            {
+                Helpers.RecentListPath = saved;
+            }
+        }
+
+        [Fact]
+        public void ParsePropertiesSplitsPairsAtTheFirstEqualsSign()
+        {
+            List<PropertyItem> items = Helpers.ParseProperties("color=#FF0000;text=a=b;;flag");
+            Assert.Equal(3, items.Count);
+            Assert.Equal("color", items[0].Key);
+            Assert.Equal("#FF0000", items[0].Value);
+            Assert.Equal("a=b", items[1].Value);
+            Assert.Equal("flag", items[2].Key);
+            Assert.Equal("", items[2].Value);
+        }
+    }
+}
