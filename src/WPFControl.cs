@@ -23,13 +23,17 @@ namespace WpfControls
         }
 
         /// <summary>
-        /// Set once on a container: the value is IsChecked for a toggle, else the Tag.
+        /// Set once on a container: the value is IsChecked for a toggle, else the Tag. The buttons
+        /// inside the templates of other controls (a ComboBox, a ScrollBar) are not named here.
         /// </summary>
         protected void OnButtonClick(object sender, RoutedEventArgs e)
         {
             FrameworkElement element = (FrameworkElement)e.OriginalSource;
             ToggleButton toggle = element as ToggleButton;
-            RaiseWPFControlEvent(element.Name, Convert.ToString(toggle != null ? toggle.IsChecked : element.Tag));
+            if (element.Name.Length > 0 && FindName(element.Name) == element)
+            {
+                RaiseWPFControlEvent(element.Name, Convert.ToString(toggle != null ? toggle.IsChecked : element.Tag));
+            }
         }
 
         /// <summary>

@@ -1,0 +1,31 @@
+using System.IO;
+using System.Windows;
+using System.Windows.Controls;
+
+namespace WpfControls
+{
+    /// <summary>
+    /// Asks for the password of a file, or with bRedeem for its redeem code; _password stays null
+    /// when cancelled.
+    /// </summary>
+    public partial class DecryptPDFWindow : Window
+    {
+        public string _password;
+
+        public DecryptPDFWindow(string filename, bool bRedeem)
+        {
+            InitializeComponent();
+            FileName.Text = Path.GetFileName(filename);
+            if (bRedeem)
+            {
+                Prompt.SetResourceReference(TextBlock.TextProperty, "RedeemPrompt");
+            }
+        }
+
+        private void OnOK(object sender, RoutedEventArgs e)
+        {
+            _password = Password.Password;
+            Close();
+        }
+    }
+}
