@@ -23,8 +23,7 @@ namespace WpfControls
         }
 
         /// <summary>
-        /// New and Open raise their names, a recent file its path; a favourite CheckBox raises its
-        /// path with IsFavChange.
+        /// New and Open raise their names, a recent file or its favourite CheckBox its path.
         /// </summary>
         private void OnClick(object sender, RoutedEventArgs e)
         {

@@ -1,30 +1,13 @@
-using System.Windows;
-
 namespace WpfControls
 {
     /// <summary>
     /// The backstage's top bar: Back, the user, and the Subscribe button.
     /// </summary>
-    public partial class BackStageTopTool : WPFControl
+    public partial class BackStageTopTool : UserToolbar
     {
         public BackStageTopTool()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// Sets the shared Helpers.UserInfo that the user name and image show.
-        /// </summary>
-        public void UpdateUserData(string strUserProfile, string strUserName)
-        {
-            Helpers.UserInfo.FigurePath = strUserProfile;
-            Helpers.UserInfo.Name = strUserName;
-        }
-
-        public void SetLoginState(bool blogined)
-        {
-            Login.Visibility = blogined ? Visibility.Collapsed : Visibility.Visible;
-            User.Visibility = blogined ? Visibility.Visible : Visibility.Collapsed;
         }
 
         /// <summary>

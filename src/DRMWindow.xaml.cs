@@ -7,8 +7,7 @@ using System.Windows.Controls;
 namespace WpfControls
 {
     /// <summary>
-    /// Registers a file's DRM policy, then asks the host through WPFControlEvent to protect the
-    /// file; the host answers with ReportWorkCompleted.
+    /// Registers a DRM policy, then asks the host to protect the file; it reports back.
     /// </summary>
     public partial class DRMWindow : Window
     {
@@ -27,10 +26,7 @@ namespace WpfControls
 
         public event EventHandler<WPFControlEventArgs> WPFControlEvent;
 
-        /// <summary>
-        /// The open window, which the host's report reaches.
-        /// </summary>
-        public static DRMWindow ActiveInstance { get; private set; }
+        public static DRMWindow ActiveInstance;
 
         public void SetFileInfo(string filename)
         {
@@ -43,9 +39,6 @@ namespace WpfControls
             Cover.Text = coverPDF;
         }
 
-        /// <summary>
-        /// A successful work sets _result and closes the window.
-        /// </summary>
         public void ReportWorkCompleted(bool bok, string str)
         {
             Status.Text = str;

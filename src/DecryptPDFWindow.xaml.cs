@@ -5,8 +5,7 @@ using System.Windows.Controls;
 namespace WpfControls
 {
     /// <summary>
-    /// Asks for the password of a file, or with bRedeem for its redeem code; _password stays null
-    /// when cancelled.
+    /// Asks for a file's password, or with bRedeem its redeem code; cancelled, _password is null.
     /// </summary>
     public partial class DecryptPDFWindow : Window
     {

@@ -16,9 +16,6 @@ namespace WpfControls
 
         protected string SelectedPath { get; private set; }
 
-        /// <summary>
-        /// Lists the *.png, *.jpg and *.bmp files of the folder; a missing folder lists none.
-        /// </summary>
         protected void LoadImages(string folder)
         {
             List<string> files = new List<string>();

@@ -9,9 +9,6 @@ namespace WpfControls
     {
         public string _result;
 
-        /// <summary>
-        /// btask says that a task waits for the login; bShowInfo tells what an account gives.
-        /// </summary>
         public LoginWindow(bool btask, bool bShowInfo)
         {
             InitializeComponent();

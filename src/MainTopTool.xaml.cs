@@ -8,7 +8,7 @@ namespace WpfControls
     /// <summary>
     /// The main toolbar of the host frame; Minimize, Maximize and Close act on the frame.
     /// </summary>
-    public partial class MainTopTool : WPFControl
+    public partial class MainTopTool : UserToolbar
     {
         private const int WM_SYSCOMMAND = 0x0112;
         private const int SC_MINIMIZE = 0xF020;
@@ -43,21 +43,6 @@ namespace WpfControls
             {
                 Recent.Items.Add(new ComboBoxItem { Content = file.Path, Tag = file.Path });
             }
-        }
-
-        /// <summary>
-        /// Sets the shared Helpers.UserInfo that the user name and image show.
-        /// </summary>
-        public void UpdateUserData(string strUserProfile, string strUserName)
-        {
-            Helpers.UserInfo.FigurePath = strUserProfile;
-            Helpers.UserInfo.Name = strUserName;
-        }
-
-        public void SetLoginState(bool blogined)
-        {
-            Login.Visibility = blogined ? Visibility.Collapsed : Visibility.Visible;
-            User.Visibility = blogined ? Visibility.Visible : Visibility.Collapsed;
         }
 
         public void UpdatePermissions(int okToAnnot, int okToChange, int okToPrint, int okToSave, int isEncrypted, int isDRM)

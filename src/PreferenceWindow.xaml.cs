@@ -5,8 +5,7 @@ using System.Windows.Controls;
 namespace WpfControls
 {
     /// <summary>
-    /// The document information page; OK raises WPFControlEvent for each editable field that
-    /// changed.
+    /// The document information; OK raises WPFControlEvent for each changed editable field.
     /// </summary>
     public partial class PreferenceWindow : Window
     {
@@ -20,9 +19,6 @@ namespace WpfControls
 
         public event EventHandler<WPFControlEventArgs> WPFControlEvent;
 
-        /// <summary>
-        /// The host fills _infoGeneralItem before ShowDialog.
-        /// </summary>
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
             DataContext = _infoGeneralItem;

@@ -41,9 +41,6 @@ namespace WpfControls
             Next.IsEnabled = next;
         }
 
-        /// <summary>
-        /// Checks the one item of each group: FitN, ViewN, CoverN, TurnN.
-        /// </summary>
         public void SetMenuChecked(int nFit, int ViewMode, int useCover, int pageTurnMode)
         {
             CheckGroup("Fit", 3, nFit);

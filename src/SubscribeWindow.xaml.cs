@@ -15,9 +15,6 @@ namespace WpfControls
             InitializeComponent();
         }
 
-        /// <summary>
-        /// ntype (0, 1, 2) picks the message SubscribeMsg{ntype}.
-        /// </summary>
         public void SetMsg(int ntype)
         {
             Msg.SetResourceReference(TextBlock.TextProperty, "SubscribeMsg" + ntype);

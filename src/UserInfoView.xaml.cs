@@ -13,9 +13,6 @@ namespace WpfControls
             InitializeComponent();
         }
 
-        /// <summary>
-        /// A subscribed user sees no Subscribe button.
-        /// </summary>
         public void SetSubScribe(bool bSub)
         {
             SubscribeState.SetResourceReference(TextBlock.TextProperty, bSub ? "Subscribed" : "Free");

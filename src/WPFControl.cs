@@ -23,14 +23,14 @@ namespace WpfControls
         }
 
         /// <summary>
-        /// Set once on a container: the value is IsChecked for a toggle, else the Tag. The buttons
-        /// inside the templates of other controls (a ComboBox, a ScrollBar) are not named here.
+        /// Set once on a container: the value is IsChecked for a toggle, else the Tag. Buttons of
+        /// other controls' templates (a ComboBox's) are not in this name scope.
         /// </summary>
         protected void OnButtonClick(object sender, RoutedEventArgs e)
         {
             FrameworkElement element = (FrameworkElement)e.OriginalSource;
             ToggleButton toggle = element as ToggleButton;
-            if (element.Name.Length > 0 && FindName(element.Name) == element)
+            if (FindName(element.Name) == element)
             {
                 RaiseWPFControlEvent(element.Name, Convert.ToString(toggle != null ? toggle.IsChecked : element.Tag));
             }
@@ -50,8 +50,7 @@ namespace WpfControls
         }
 
         /// <summary>
-        /// Passes on a virtual key that the host caught to the focused element, when it lies in
-        /// this control.
+        /// Passes a virtual key that the host caught to the focused element inside this control.
         /// </summary>
         public void TransferKeyMessage(int key)
         {
@@ -97,6 +96,24 @@ namespace WpfControls
             {
                 panel.Children[i].Visibility = i == index ? Visibility.Visible : Visibility.Collapsed;
             }
+        }
+    }
+
+    /// <summary>
+    /// A toolbar with a Login button and, once logged in, a User panel that shows Helpers.UserInfo.
+    /// </summary>
+    public class UserToolbar : WPFControl
+    {
+        public void UpdateUserData(string strUserProfile, string strUserName)
+        {
+            Helpers.UserInfo.FigurePath = strUserProfile;
+            Helpers.UserInfo.Name = strUserName;
+        }
+
+        public void SetLoginState(bool blogined)
+        {
+            ((UIElement)FindName("Login")).Visibility = blogined ? Visibility.Collapsed : Visibility.Visible;
+            ((UIElement)FindName("User")).Visibility = blogined ? Visibility.Visible : Visibility.Collapsed;
         }
     }
 }

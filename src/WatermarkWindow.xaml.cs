@@ -5,8 +5,7 @@ using System.Windows;
 namespace WpfControls
 {
     /// <summary>
-    /// Edits a watermark over the page thumbnail; Apply hands it to the host through
-    /// WPFControlEvent.
+    /// Edits a watermark over the page thumbnail; Apply hands it to the host.
     /// </summary>
     public partial class WatermarkWindow : Window
     {
@@ -24,9 +23,6 @@ namespace WpfControls
             _WatermarkItem.Pages = page;
         }
 
-        /// <summary>
-        /// The host fills _WatermarkItem before ShowDialog.
-        /// </summary>
         private void OnLoaded(object sender, RoutedEventArgs e)
         {
             DataContext = _WatermarkItem;

@@ -11,8 +11,7 @@ using System.Web.Script.Serialization;
 namespace WpfControls
 {
     /// <summary>
-    /// Client of the account server. Every call POSTs form values and leaves the raw JSON answer in
-    /// _result, or null when the call fails.
+    /// Client of the account server: each call leaves its JSON answer in _result, null on failure.
     /// </summary>
     public class WebService
     {
@@ -52,18 +51,12 @@ namespace WpfControls
             }
         }
 
-        /// <summary>
-        /// Uploads the file's bytes; the answer holds its url.
-        /// </summary>
         public void ShareFile(string filename)
         {
             byte[] data = File.ReadAllBytes(filename);
             Send("share?name=" + Uri.EscapeDataString(Path.GetFileName(filename)), (client, url) => client.UploadData(url, data));
         }
 
-        /// <summary>
-        /// Registers the file with its policy; the answer holds the new doc_id.
-        /// </summary>
         public void RegisterDrm(string filename, string policy)
         {
             Post("drm", new NameValueCollection { { "name", Path.GetFileName(filename) }, { "policy", policy } });

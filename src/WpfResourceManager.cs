@@ -10,8 +10,7 @@ namespace WpfControls
     public static class WpfResourceManager
     {
         /// <summary>
-        /// The native host has no Application, so one is made that only holds the resources; an
-        /// unknown language code loads English.
+        /// Makes an Application for the resources when the host has none; an unknown code loads en.
         /// </summary>
         public static void InitializeLanguage(string langCode)
         {

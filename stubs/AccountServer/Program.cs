@@ -83,86 +83,61 @@ namespace AccountServer
             string path = request.Url.AbsolutePath.Substring(new Uri(_prefix).AbsolutePath.Length);
             MemoryStream body = new MemoryStream();
             request.InputStream.CopyTo(body);
-            string user = UserOf(request.Headers["Authorization"]);
             byte[] file;
             if (request.HttpMethod == "GET" && _files.TryGetValue(path, out file))
             {
                 Reply(context.Response, 200, file);
                 return;
             }
-            NameValueCollection form = HttpUtility.ParseQueryString(Encoding.UTF8.GetString(body.ToArray()));
-            Dictionary<string, object> answer = null;
-            switch (path)
-            {
-                case "login":
-                    string[] fields;
-                    if (_users.TryGetValue(form["id"] ?? "", out fields) && fields[1] == form["password"])
-                    {
-                        string refreshToken = Guid.NewGuid().ToString();
-                        _refreshTokens[refreshToken] = fields[0];
-                        answer = LoggedIn(fields[0], refreshToken);
-                    }
-                    break;
-                case "autologin":
-                    string id;
-                    if (_refreshTokens.TryGetValue(form["refresh_token"] ?? "", out id))
-                    {
-                        answer = LoggedIn(id, form["refresh_token"]);
-                    }
-                    break;
-                case "logout":
-                    if (_refreshTokens.Remove(form["refresh_token"] ?? ""))
-                    {
-                        answer = new Dictionary<string, object> { { "logout", true } };
-                    }
-                    break;
-                case "userinfo":
-                    if (user != null)
-                    {
-                        answer = new Dictionary<string, object> { { "id", user }, { "name", _users[user][2] }, { "email", _users[user][3] }, { "subscribed", false } };
-                    }
-                    break;
-                case "share":
-                    if (user != null)
-                    {
-                        string url = "files/" + Guid.NewGuid() + "/" + Uri.EscapeDataString(request.QueryString["name"]);
-                        _files[url] = body.ToArray();
-                        answer = new Dictionary<string, object> { { "url", _prefix + url } };
-                    }
-                    break;
-                case "drm":
-                    if (user != null)
-                    {
-                        answer = new Dictionary<string, object> { { "doc_id", Guid.NewGuid().ToString() } };
-                    }
-                    break;
-            }
-            if (answer == null)
-            {
-                Reply(context.Response, 401, new byte[0]);
-                return;
-            }
-            Reply(context.Response, 200, Encoding.UTF8.GetBytes(new JavaScriptSerializer().Serialize(answer)));
+            object answer = Answer(path, request, body.ToArray());
+            Reply(context.Response, answer == null ? 401 : 200, Encoding.UTF8.GetBytes(answer == null ? "" : new JavaScriptSerializer().Serialize(answer)));
         }
 
         /// <summary>
-        /// A new access token for the user, beside the refresh token the user holds.
+        /// The JSON answer's object, or null for a refusal.
         /// </summary>
-        private Dictionary<string, object> LoggedIn(string id, string refreshToken)
+        private object Answer(string path, HttpListenerRequest request, byte[] body)
+        {
+            NameValueCollection form = HttpUtility.ParseQueryString(Encoding.UTF8.GetString(body));
+            string id;
+            string[] fields;
+            if (path == "login" && _users.TryGetValue(form["id"] ?? "", out fields) && fields[1] == form["password"])
+            {
+                string refreshToken = Guid.NewGuid().ToString();
+                _refreshTokens[refreshToken] = fields[0];
+                return LoggedIn(fields[0], refreshToken);
+            }
+            if (path == "autologin" && _refreshTokens.TryGetValue(form["refresh_token"] ?? "", out id))
+            {
+                return LoggedIn(id, form["refresh_token"]);
+            }
+            if (path == "logout" && _refreshTokens.Remove(form["refresh_token"] ?? ""))
+            {
+                return new { logout = true };
+            }
+            string authorization = request.Headers["Authorization"] ?? "";
+            if (!authorization.StartsWith("Bearer ") || !_accessTokens.TryGetValue(authorization.Substring(7), out id))
+            {
+                return null;
+            }
+            if (path == "userinfo")
+            {
+                return new { id = id, name = _users[id][2], email = _users[id][3], subscribed = false };
+            }
+            if (path == "share")
+            {
+                string url = "files/" + Guid.NewGuid() + "/" + Uri.EscapeDataString(request.QueryString["name"]);
+                _files[url] = body;
+                return new { url = _prefix + url };
+            }
+            return path == "drm" ? new { doc_id = Guid.NewGuid() } : null;
+        }
+
+        private object LoggedIn(string id, string refreshToken)
         {
             string accessToken = Guid.NewGuid().ToString();
             _accessTokens[accessToken] = id;
-            return new Dictionary<string, object> { { "access_token", accessToken }, { "refresh_token", refreshToken }, { "name", _users[id][2] } };
-        }
-
-        private string UserOf(string authorization)
-        {
-            string id;
-            if (authorization != null && authorization.StartsWith("Bearer ") && _accessTokens.TryGetValue(authorization.Substring(7), out id))
-            {
-                return id;
-            }
-            return null;
+            return new { access_token = accessToken, refresh_token = refreshToken, name = _users[id][2] };
         }
 
         private static void Reply(HttpListenerResponse response, int status, byte[] data)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace WpfControls.Tests
@@ -43,13 +44,7 @@ namespace WpfControls.Tests
             try
             {
                 File.WriteAllLines(Helpers.RecentListPath, new string[] { "*C:\\fav.pdf", "", "C:\\plain.pdf" });
-                List<RecentFile> list = Helpers.ReadRecentList();
-                Assert.Equal(2, list.Count);
-                Assert.Equal("C:\\fav.pdf", list[0].Path);
-                Assert.True(list[0].IsFavorite);
-                Assert.Equal("C:\\plain.pdf", list[1].Path);
-                Assert.False(list[1].IsFavorite);
-
+                Assert.Equal("True C:\\fav.pdf|False C:\\plain.pdf", string.Join("|", Helpers.ReadRecentList().Select(f => f.IsFavorite + " " + f.Path)));
                 File.Delete(Helpers.RecentListPath);
                 Assert.Empty(Helpers.ReadRecentList());
             }
@@ -63,12 +58,7 @@ namespace WpfControls.Tests
         public void ParsePropertiesSplitsPairsAtTheFirstEqualsSign()
         {
             List<PropertyItem> items = Helpers.ParseProperties("color=#FF0000;text=a=b;;flag");
-            Assert.Equal(3, items.Count);
-            Assert.Equal("color", items[0].Key);
-            Assert.Equal("#FF0000", items[0].Value);
-            Assert.Equal("a=b", items[1].Value);
-            Assert.Equal("flag", items[2].Key);
-            Assert.Equal("", items[2].Value);
+            Assert.Equal("color:#FF0000|text:a=b|flag:", string.Join("|", items.Select(i => i.Key + ":" + i.Value)));
         }
     }
 }

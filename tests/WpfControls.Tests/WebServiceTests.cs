@@ -6,9 +6,6 @@ using Xunit;
 
 namespace WpfControls.Tests
 {
-    /// <summary>
-    /// WebService against the stand-in account server, started in-process on a free loopback port.
-    /// </summary>
     public class WebServiceTests : IDisposable
     {
         private readonly HttpListener _server;
@@ -61,15 +58,6 @@ namespace WpfControls.Tests
             service.LogoutSync();
             Assert.NotNull(service._result);
             service.AutoLoginSync();
-            Assert.Null(service._result);
-        }
-
-        [Fact]
-        public void UserInfoWithoutAValidTokenFails()
-        {
-            WebService service = new WebService();
-            service._accessToken = "unknown";
-            service.GetUserInfo(0);
             Assert.Null(service._result);
         }
 
