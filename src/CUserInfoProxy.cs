@@ -29,20 +29,19 @@ namespace WpfControls
             View.WPFControlEvent -= handler;
         }
 
-        /// <summary>
-        /// Takes key messages but does nothing with them.
-        /// </summary>
         public void TransferKeyMessage(uint key)
         {
-        }
-
-        public void SetUserImage(string szImg)
-        {
+            View.TransferKeyMessage((int)key);
         }
 
         /// <summary>
-        /// Only the subscription state reaches the view.
+        /// Sets the shared Helpers.UserInfo, whose figure the view shows.
         /// </summary>
+        public void SetUserImage(string szImg)
+        {
+            Helpers.UserInfo.FigurePath = szImg;
+        }
+
         public void SetSubScribe(bool bSub)
         {
             View.SetSubScribe(bSub);
