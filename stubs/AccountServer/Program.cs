@@ -70,10 +70,7 @@ namespace AccountServer
                 {
                     return;
                 }
-                lock (this)
-                {
-                    Answer(context);
-                }
+                Answer(context);
             }
         }
 
