@@ -3,10 +3,15 @@ using System;
 namespace WpfControls
 {
     /// <summary>
-    /// Has no constructor that sets a target, so its target is null unless assigned from elsewhere.
+    /// Wraps a new MessageBar, forwards its Decrypt and Close events and shows the decrypt window.
     /// </summary>
     public class CDecryptWindowProxy : CManagedObjectProxy
     {
+        public CDecryptWindowProxy()
+            : base(new MessageBar())
+        {
+        }
+
         public void AddEventHandler(CWPFControlEventHandlerProxy WPFControlEventHandler)
         {
             EventHandler<WPFControlEventArgs> handler = (EventHandler<WPFControlEventArgs>)WPFControlEventHandler.Target;
