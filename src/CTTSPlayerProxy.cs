@@ -29,12 +29,9 @@ namespace WpfControls
             Player.WPFControlEvent -= handler;
         }
 
-        /// <summary>
-        /// The parameter name says button, but the string is passed on as text.
-        /// </summary>
-        public void SetText(string btnName)
+        public void SetText(string text)
         {
-            Player.SetText(btnName);
+            Player.SetText(text);
         }
     }
 }
