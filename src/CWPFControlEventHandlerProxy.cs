@@ -1,8 +1,5 @@
 using System;
 
-//<summary>
-//EventHandler Proxy
-//</summary>
 namespace WpfControls
 {
     /// <summary>
